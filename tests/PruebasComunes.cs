@@ -74,12 +74,13 @@ public class PruebasComunes
     [Fact]
     public void regresarEstatus()
     {
-        using (var conexion = conectar("insert into requisicion values (1,101,1,1,2,3,'','ruta',7,8,now()),(2,102,1,1,2,3,'','ruta',7,8,now());"))
+        using (var conexion = conectar("insert into requisicion values (1,101,1,1,2,3,'','ruta',7,8,now()),(2,102,1,1,2,3,'','ruta',7,8,now()),(3,101,2,1,2,3,'','ruta',7,8,now());"))
         {
             var comando = new MySqlCommand(new ConsultaRequisicion().regresarEstatus().ToString(), conexion);
+            comando.Parameters.AddWithValue("@idRequisicion", 1);
             comando.Parameters.AddWithValue("@consecutivo", 101);
             comando.ExecuteNonQuery();
-            Assert.Equal(new[] { "1|0|-1|-1|", "2|3|7|8|ruta" }, leer(new MySqlCommand("select idRequisicion, estatus, chofer, idCamion, comentariosEstatus from requisicion order by idRequisicion", conexion)));
+            Assert.Equal(new[] { "1|0|-1|-1|", "2|3|7|8|ruta", "3|3|7|8|ruta" }, leer(new MySqlCommand("select idRequisicion, estatus, chofer, idCamion, comentariosEstatus from requisicion order by idRequisicion", conexion)));
         }
     }
 

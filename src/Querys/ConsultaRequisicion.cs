@@ -41,7 +41,7 @@ namespace Common.Querys
             code.Append("chofer=-1, ");
             code.Append("idCamion=-1, ");
             code.Append("comentariosEstatus='' ");
-            code.Append("where idRequisicion=idRequisicion ");
+            code.Append("where idRequisicion=@idRequisicion ");
             code.Append("and consecutivo=@consecutivo ");
 
             return code;
